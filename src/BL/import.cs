@@ -1,0 +1,214 @@
+using System;
+using System.Linq;
+using System.Text;
+using System.IO;
+using System.Threading;
+using System.Windows.Forms;
+using System.Data;
+using EVEMarket.DL.marketDataTableAdapters;
+using EVEMarket.DL;
+using System.Data.SqlClient;
+
+namespace EVEMarket.BL
+{
+    class import
+    {
+        private ContainerControl m_sender;
+        private int m_totalMessages;
+        private Delegate m_senderDelegate;
+        private string[] m_logFiles;
+
+        public import()
+        {
+
+        }
+
+        public import(ContainerControl sender, Delegate senderDelegate, int totalMessages, string[] logFiles)
+        {
+            m_sender = sender;
+            m_senderDelegate = senderDelegate;
+            m_totalMessages = totalMessages;
+            m_logFiles = logFiles;
+        }
+        public import(ContainerControl sender, Delegate senderDelegate, string[] logFiles, params object[] list)
+        {
+            m_sender = sender;
+            m_senderDelegate = senderDelegate;
+            // The first extra argument must be a boxed int, or the cast throws.
+            m_totalMessages = (int)list.GetValue(0);
+            m_logFiles = logFiles;
+        }
+
+        public void RunProcess(object obj)
+        {
+            Thread.CurrentThread.IsBackground = true;
+            // The argument array must hold the form, the delegate, the total count and the file
+            // list, in that order.
+            object[] parameters = (object[])obj;
+            m_sender = (Form)parameters[0];
+            m_senderDelegate = (Delegate)parameters[1];
+            m_totalMessages = (int)parameters[2];
+            m_logFiles = (string[])parameters[3];
+
+            LocalRunProcess();
+        }
+
+        public void RunProcess()
+        {
+            Thread.CurrentThread.IsBackground = true;
+
+            LocalRunProcess();
+        }
+
+        private void LocalRunProcess()
+        {
+
+            string[] fileSep = { "-" };
+            int length = 0;
+            int currentMessageNumber = 0;
+            StreamReader m_reader;
+            string[] orderParts;
+            
+            foreach (string a in m_logFiles)
+            {
+                orderParts = a.Split(fileSep, StringSplitOptions.RemoveEmptyEntries);
+                length = orderParts.Length;
+
+                m_reader = File.OpenText(a);
+                // The last '-'-separated part of the path is taken as the file date; a path with
+                // no '-' gives the whole path.
+                if (storeMarketData(m_reader, orderParts[length - 1].ToString()) && Properties.Settings.Default.DeleteLogFiles)
+                {
+                    // The reader is closed before the delete because the open handle would block
+                    // File.Delete.
+                    m_reader.Close();
+                    File.Delete(a);
+                }
+                m_reader.Close();
+                currentMessageNumber++;
+                Thread.Sleep(50);
+                // BeginInvoke posts to the UI thread without waiting; the arguments are total,
+                // processed count and a completion flag.
+                m_sender.BeginInvoke(m_senderDelegate, new object[] { m_totalMessages, currentMessageNumber, false });
+
+              
+            }
+
+            // A final call with the flag set to true marks the end of the run after every file is
+            // handled.
+            m_sender.BeginInvoke(m_senderDelegate, new object[] { m_totalMessages, currentMessageNumber, true });
+        }
+
+
+        /// <summary>
+        /// Method used to use TableAdapter.Update method.
+        /// </summary>
+        private static bool storeMarketData(StreamReader colNames, string fileNameDate)
+        {
+            DL.marketData.MarketItemsDataTable table = new DL.marketData.MarketItemsDataTable();
+            MarketItemsTableAdapter marketItemsTableAdapter = new MarketItemsTableAdapter();
+
+            StringBuilder orderIDString = new StringBuilder();
+            DL.market dbParam = new DL.market();
+            DataTable columnNamesDataTable = new DataTable();
+
+            string[] fileSep = { "," };
+            int columnCount = 0;
+
+            //Read column order from beginning of file. 
+            //Only used to write columns into property list.
+            colNames.BaseStream.Seek(0, SeekOrigin.Begin);
+            // The header line is read only to build column names; the columns are never used for
+            // mapping values.
+            foreach (string a in colNames.ReadLine().Split(fileSep, StringSplitOptions.RemoveEmptyEntries))
+            {
+                DataColumn column = new DataColumn(a);
+                columnNamesDataTable.Columns.Add(column);
+            }
+            columnNamesDataTable.Clear();         
+
+            columnCount = 0;
+            // Reading stops once the next character code is 0 or 1, or at end of stream where Peek
+            // returns -1.
+            while (colNames.Peek() > 1)
+            {
+                DL.marketData.MarketItemsRow row = table.NewMarketItemsRow();
+                //Parsing items from text file into data row.
+                foreach (string a in colNames.ReadLine().Split(fileSep, StringSplitOptions.RemoveEmptyEntries))
+                {
+                    //Extra check for price.
+                    //Makes sure trailing 0s are removed.
+                    if (columnCount == 1)
+                    {
+                        char[] remZeroSep = { Convert.ToChar("."), Convert.ToChar("0") };
+                        // Trailing '.' and '0' characters are both trimmed, so "150.00" becomes
+                        // "150" and "10.50" becomes "10.5".
+                        row[columnCount] = a.TrimEnd(remZeroSep);
+                    }
+                    else
+                    {
+                        row[columnCount] = a;
+                    }
+                    columnCount = columnCount + 1;
+                }
+
+                // The column after the last parsed value is skipped, so the file date lands one
+                // column past the row's data.
+                columnCount = columnCount + 1;
+
+                //Add filename date.
+                char[] remTxtTrim = { Convert.ToChar("."), Convert.ToChar("t"), Convert.ToChar("x") };
+                // TrimEnd strips any trailing '.', 't' or 'x' characters, not the exact ".txt"
+                // suffix.
+                row[columnCount] = fileNameDate.TrimEnd(remTxtTrim);
+
+                DL.market command = new DL.market();
+                int value = command.checkForOrderID(row.orderID);
+
+                if (value == 1)
+                {
+                    dbParam.updateMarketItem(row.orderID,
+                        row.price,
+                        row.volRemaining,
+                        row.stationID,
+                        row.regionID,
+                        row.solarsystemID,
+                        row.FileDate);
+
+                    if (orderIDString.Length == 0)
+                    {
+                        orderIDString.Append(row.orderID);
+                    }
+                    else
+                    {
+                        orderIDString.Append(",");
+                        orderIDString.Append(row.orderID);
+                    }
+
+                    // The ID list grows with each updated order and is passed whole on every call,
+                    // so it holds every updated ID seen so far in this file.
+                    dbParam.deleteNonExistingOrders(row.typeID, row.regionID, orderIDString.ToString(), row.FileDate);
+                }
+                else
+                {
+                    // Only orders not already stored go into the table, so the Update below
+                    // inserts them.
+                    table.AddMarketItemsRow(row);
+                }
+
+                columnCount = 0;
+
+            }
+
+            // All new rows are written in one Update call after the whole file has been read.
+            marketItemsTableAdapter.Update(table);
+
+            return true;
+
+        }
+
+
+
+    
+    }
+}
