@@ -16,13 +16,13 @@ namespace EVEMarket
         /// </summary>
         private void UserSettings_Load(object sender, EventArgs e)
         {
-            cmbSort.SelectedText = EVEMarket.Properties.Settings.Default.DefaultSort;
+            cmbSort.Text = EVEMarket.Properties.Settings.Default.DefaultSort;
             cbDeleteLogs.Checked = EVEMarket.Properties.Settings.Default.DeleteLogFiles;
         }
 
         private void btnSave_Click(object sender, EventArgs e)
         {
-            EVEMarket.Properties.Settings.Default.DefaultSort = cmbSort.SelectedText;
+            EVEMarket.Properties.Settings.Default.DefaultSort = cmbSort.Text;
             EVEMarket.Properties.Settings.Default.DeleteLogFiles = cbDeleteLogs.Checked;
 
             // Without Save the new values last only until the application exits.

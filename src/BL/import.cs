@@ -141,9 +141,9 @@ namespace EVEMarket.BL
                     if (columnCount == 1)
                     {
                         char[] remZeroSep = { Convert.ToChar("."), Convert.ToChar("0") };
-                        // Trailing '.' and '0' characters are both trimmed, so "150.00" becomes
-                        // "150" and "10.50" becomes "10.5".
-                        row[columnCount] = a.TrimEnd(remZeroSep);
+                        // Only the zeros after a decimal point, and then the point, are trimmed,
+                        // so "150.00" becomes "150", "10.50" becomes "10.5" and "150" stays.
+                        row[columnCount] = a.Contains(".") ? a.TrimEnd(remZeroSep[1]).TrimEnd(remZeroSep[0]) : a;
                     }
                     else
                     {
