@@ -27,13 +27,13 @@ namespace EVEMarket.DL
             return table;
         }
 
-        public static object Execute(string sql, bool scalar, params MySqlParameter[] parameters)
+        public static object Execute(string sql, params MySqlParameter[] parameters)
         {
             using (MySqlConnection connection = Open())
             using (MySqlCommand command = new MySqlCommand(sql, connection))
             {
                 command.Parameters.AddRange(parameters);
-                return scalar ? command.ExecuteScalar() : command.ExecuteNonQuery();
+                return command.ExecuteScalar();
             }
         }
     }

@@ -11,7 +11,7 @@ namespace EVEMarket.DL
         /// <summary>1 when the order is stored, else 0.</summary>
         public int checkForOrderID(long orderID)
         {
-            object found = Database.Execute("SELECT COUNT(*) > 0 FROM marketitems WHERE orderID = @orderID", true,
+            object found = Database.Execute("SELECT COUNT(*) > 0 FROM marketitems WHERE orderID = @orderID",
                 new MySqlParameter("@orderID", orderID));
             return System.Convert.ToInt32(found);
         }
@@ -19,7 +19,7 @@ namespace EVEMarket.DL
         public void updateMarketItem(long orderID, double price, double volRemaining, long stationID, int regionID, int solarsystemID, string FileDate)
         {
             Database.Execute("UPDATE marketitems SET price = @price, volRemaining = @volRemaining, stationID = @stationID, regionID = @regionID, " +
-                "solarsystemID = @solarsystemID, FileDate = @FileDate WHERE orderID = @orderID", false,
+                "solarsystemID = @solarsystemID, FileDate = @FileDate WHERE orderID = @orderID",
                 new MySqlParameter("@orderID", orderID),
                 new MySqlParameter("@price", price),
                 new MySqlParameter("@volRemaining", volRemaining),
@@ -36,7 +36,7 @@ namespace EVEMarket.DL
         public void deleteNonExistingOrders(int typeID, int regionID, string orderIDList, string FileDate)
         {
             Database.Execute("DELETE FROM marketitems WHERE typeID = @typeID AND regionID = @regionID " +
-                "AND FIND_IN_SET(orderID, @orderIDList) = 0 AND FileDate < @FileDate", false,
+                "AND FIND_IN_SET(orderID, @orderIDList) = 0 AND FileDate < @FileDate",
                 new MySqlParameter("@typeID", typeID),
                 new MySqlParameter("@regionID", regionID),
                 new MySqlParameter("@orderIDList", orderIDList),
