@@ -43,6 +43,7 @@ namespace EVEMarket.Tests
             using (UserSettings userSettings = new UserSettings())
             {
                 userSettings.Show();
+                Assert.Equal("Station", TestDatabase.Find<ComboBox>(userSettings, "cmbSort").SelectedItem);
                 CheckBox deleteLogs = TestDatabase.Find<CheckBox>(userSettings, "cbDeleteLogs");
                 Assert.False(deleteLogs.Checked);
 

@@ -74,17 +74,19 @@ namespace EVEMarket.BL
                 orderParts = a.Split(fileSep, StringSplitOptions.RemoveEmptyEntries);
                 length = orderParts.Length;
 
-                m_reader = File.OpenText(a);
-                // The last '-'-separated part of the path is taken as the file date; a path with
-                // no '-' gives the whole path.
-                if (storeMarketData(m_reader, orderParts[length - 1].ToString()) && Properties.Settings.Default.DeleteLogFiles)
+                using (m_reader = File.OpenText(a))
                 {
-                    // The reader is closed before the delete because the open handle would block
-                    // File.Delete.
+                    // The last '-'-separated part of the path is taken as the file date; a path with
+                    // no '-' gives the whole path.
+                    if (storeMarketData(m_reader, orderParts[length - 1].ToString()) && Properties.Settings.Default.DeleteLogFiles)
+                    {
+                        // The reader is closed before the delete because the open handle would block
+                        // File.Delete.
+                        m_reader.Close();
+                        File.Delete(a);
+                    }
                     m_reader.Close();
-                    File.Delete(a);
                 }
-                m_reader.Close();
                 currentMessageNumber++;
                 Thread.Sleep(50);
                 // BeginInvoke posts to the UI thread without waiting; the arguments are total,
@@ -120,7 +122,8 @@ namespace EVEMarket.BL
             colNames.BaseStream.Seek(0, SeekOrigin.Begin);
             // The header line is read only to build column names; the columns are never used for
             // mapping values.
-            foreach (string a in colNames.ReadLine().Split(fileSep, StringSplitOptions.RemoveEmptyEntries))
+            // An empty file has no header line and gives no columns and no rows.
+            foreach (string a in (colNames.ReadLine() ?? string.Empty).Split(fileSep, StringSplitOptions.RemoveEmptyEntries))
             {
                 DataColumn column = new DataColumn(a);
                 columnNamesDataTable.Columns.Add(column);
