@@ -20,8 +20,9 @@ namespace EVEMarket.BL
                          let buyPrice = Convert.ToDouble(buyer["price"])
                          where buyPrice > unitPrice
                          let units = Math.Min(Convert.ToDouble(seller["volRemaining"]), Convert.ToDouble(buyer["volRemaining"]))
-                         orderby (buyPrice - unitPrice) * units descending
-                         select new object[] { seller["regionName"], unitPrice, units, unitPrice * units, buyer["regionName"], units, (buyPrice - unitPrice) * units };
+                         let profit = (buyPrice - unitPrice) * units
+                         orderby profit descending
+                         select new object[] { seller["regionName"], unitPrice, units, unitPrice * units, buyer["regionName"], units, profit };
             foreach (object[] route in routes)
             {
                 tradeRoute.Rows.Add(route);
