@@ -91,7 +91,7 @@ namespace EVEMarket
 
                 //To open a new form   
                 this.openForm();
-                this.mItemPath = e.Node.FullPath.ToString();
+                this.mItemPath = e.Node.FullPath;
                 this.mItemName = e.Node.Text.Trim();
                 this.getItemName(this.mItemName);
                 this.getItemPath(this.mItemPath);

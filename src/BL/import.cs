@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using System.Data;
 using EVEMarket.DL.marketDataTableAdapters;
 using EVEMarket.DL;
-using System.Data.SqlClient;
 
 namespace EVEMarket.BL
 {
@@ -78,7 +77,7 @@ namespace EVEMarket.BL
                 {
                     // The last '-'-separated part of the path is taken as the file date; a path with
                     // no '-' gives the whole path.
-                    if (storeMarketData(m_reader, orderParts[length - 1].ToString()) && Properties.Settings.Default.DeleteLogFiles)
+                    if (storeMarketData(m_reader, orderParts[length - 1]) && Properties.Settings.Default.DeleteLogFiles)
                     {
                         // The reader is closed before the delete because the open handle would block
                         // File.Delete.
@@ -143,10 +142,9 @@ namespace EVEMarket.BL
                     //Makes sure trailing 0s are removed.
                     if (columnCount == 1)
                     {
-                        char[] remZeroSep = { Convert.ToChar("."), Convert.ToChar("0") };
                         // Only the zeros after a decimal point, and then the point, are trimmed,
                         // so "150.00" becomes "150", "10.50" becomes "10.5" and "150" stays.
-                        row[columnCount] = a.Contains(".") ? a.TrimEnd(remZeroSep[1]).TrimEnd(remZeroSep[0]) : a;
+                        row[columnCount] = a.Contains(".") ? a.TrimEnd('0').TrimEnd('.') : a;
                     }
                     else
                     {
@@ -160,15 +158,12 @@ namespace EVEMarket.BL
                 columnCount = columnCount + 1;
 
                 //Add filename date.
-                char[] remTxtTrim = { Convert.ToChar("."), Convert.ToChar("t"), Convert.ToChar("x") };
+                char[] remTxtTrim = { '.', 't', 'x' };
                 // TrimEnd strips any trailing '.', 't' or 'x' characters, not the exact ".txt"
                 // suffix.
                 row[columnCount] = fileNameDate.TrimEnd(remTxtTrim);
 
-                DL.market command = new DL.market();
-                int value = command.checkForOrderID(row.orderID);
-
-                if (value == 1)
+                if (dbParam.checkForOrderID(row.orderID) == 1)
                 {
                     dbParam.updateMarketItem(row.orderID,
                         row.price,
