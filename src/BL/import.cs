@@ -65,26 +65,26 @@ namespace EVEMarket.BL
             string[] fileSep = { "-" };
             int length = 0;
             int currentMessageNumber = 0;
-            StreamReader m_reader;
-            string[] orderParts;
+            StreamReader logReader;
+            string[] fileNameParts;
             
-            foreach (string a in m_logFiles)
+            foreach (string logFile in m_logFiles)
             {
-                orderParts = a.Split(fileSep, StringSplitOptions.RemoveEmptyEntries);
-                length = orderParts.Length;
+                fileNameParts = logFile.Split(fileSep, StringSplitOptions.RemoveEmptyEntries);
+                length = fileNameParts.Length;
 
-                using (m_reader = File.OpenText(a))
+                using (logReader = File.OpenText(logFile))
                 {
                     // The last '-'-separated part of the path is taken as the file date; a path with
                     // no '-' gives the whole path.
-                    if (storeMarketData(m_reader, orderParts[length - 1]) && Properties.Settings.Default.DeleteLogFiles)
+                    if (storeMarketData(logReader, fileNameParts[length - 1]) && Properties.Settings.Default.DeleteLogFiles)
                     {
                         // The reader is closed before the delete because the open handle would block
                         // File.Delete.
-                        m_reader.Close();
-                        File.Delete(a);
+                        logReader.Close();
+                        File.Delete(logFile);
                     }
-                    m_reader.Close();
+                    logReader.Close();
                 }
                 currentMessageNumber++;
                 Thread.Sleep(50);
@@ -104,13 +104,13 @@ namespace EVEMarket.BL
         /// <summary>
         /// Method used to use TableAdapter.Update method.
         /// </summary>
-        private static bool storeMarketData(StreamReader colNames, string fileNameDate)
+        private static bool storeMarketData(StreamReader logReader, string fileNameDate)
         {
             DL.marketData.MarketItemsDataTable table = new DL.marketData.MarketItemsDataTable();
             MarketItemsTableAdapter marketItemsTableAdapter = new MarketItemsTableAdapter();
 
             StringBuilder orderIDString = new StringBuilder();
-            DL.market dbParam = new DL.market();
+            DL.market market = new DL.market();
             DataTable columnNamesDataTable = new DataTable();
 
             string[] fileSep = { "," };
@@ -118,13 +118,13 @@ namespace EVEMarket.BL
 
             //Read column order from beginning of file. 
             //Only used to write columns into property list.
-            colNames.BaseStream.Seek(0, SeekOrigin.Begin);
+            logReader.BaseStream.Seek(0, SeekOrigin.Begin);
             // The header line is read only to build column names; the columns are never used for
             // mapping values.
             // An empty file has no header line and gives no columns and no rows.
-            foreach (string a in (colNames.ReadLine() ?? string.Empty).Split(fileSep, StringSplitOptions.RemoveEmptyEntries))
+            foreach (string columnName in (logReader.ReadLine() ?? string.Empty).Split(fileSep, StringSplitOptions.RemoveEmptyEntries))
             {
-                DataColumn column = new DataColumn(a);
+                DataColumn column = new DataColumn(columnName);
                 columnNamesDataTable.Columns.Add(column);
             }
             columnNamesDataTable.Clear();         
@@ -132,11 +132,11 @@ namespace EVEMarket.BL
             columnCount = 0;
             // Reading stops once the next character code is 0 or 1, or at end of stream where Peek
             // returns -1.
-            while (colNames.Peek() > 1)
+            while (logReader.Peek() > 1)
             {
                 DL.marketData.MarketItemsRow row = table.NewMarketItemsRow();
                 //Parsing items from text file into data row.
-                foreach (string a in colNames.ReadLine().Split(fileSep, StringSplitOptions.RemoveEmptyEntries))
+                foreach (string value in logReader.ReadLine().Split(fileSep, StringSplitOptions.RemoveEmptyEntries))
                 {
                     //Extra check for price.
                     //Makes sure trailing 0s are removed.
@@ -144,11 +144,11 @@ namespace EVEMarket.BL
                     {
                         // Only the zeros after a decimal point, and then the point, are trimmed,
                         // so "150.00" becomes "150", "10.50" becomes "10.5" and "150" stays.
-                        row[columnCount] = a.Contains(".") ? a.TrimEnd('0').TrimEnd('.') : a;
+                        row[columnCount] = value.Contains(".") ? value.TrimEnd('0').TrimEnd('.') : value;
                     }
                     else
                     {
-                        row[columnCount] = a;
+                        row[columnCount] = value;
                     }
                     columnCount = columnCount + 1;
                 }
@@ -163,9 +163,9 @@ namespace EVEMarket.BL
                 // suffix.
                 row[columnCount] = fileNameDate.TrimEnd(remTxtTrim);
 
-                if (dbParam.checkForOrderID(row.orderID) == 1)
+                if (market.checkForOrderID(row.orderID) == 1)
                 {
-                    dbParam.updateMarketItem(row.orderID,
+                    market.updateMarketItem(row.orderID,
                         row.price,
                         row.volRemaining,
                         row.stationID,
@@ -185,7 +185,7 @@ namespace EVEMarket.BL
 
                     // The ID list grows with each updated order and is passed whole on every call,
                     // so it holds every updated ID seen so far in this file.
-                    dbParam.deleteNonExistingOrders(row.typeID, row.regionID, orderIDString.ToString(), row.FileDate);
+                    market.deleteNonExistingOrders(row.typeID, row.regionID, orderIDString.ToString(), row.FileDate);
                 }
                 else
                 {
