@@ -76,15 +76,15 @@ namespace EVEMarket
                     // Builds a comma-separated list of quoted region names, e.g. checked "Domain"
                     // and "The Forge" give 'Domain','The Forge'; with nothing checked the list
                     // stays empty.
-                    for (int aa = 0; aa <= this.chbRegions.CheckedItems.Count - 1; aa++)
+                    for (int i = 0; i <= this.chbRegions.CheckedItems.Count - 1; i++)
                     {
                         if (this.mRegionNames.Length > 0)
                         {
-                            this.mRegionNames = this.mRegionNames + ",'" + this.chbRegions.CheckedItems[aa].ToString().Trim() + "'";
+                            this.mRegionNames = this.mRegionNames + ",'" + this.chbRegions.CheckedItems[i].ToString().Trim() + "'";
                         }
                         else
                         {
-                            this.mRegionNames = "'" + this.chbRegions.CheckedItems[aa].ToString().Trim() + "'";
+                            this.mRegionNames = "'" + this.chbRegions.CheckedItems[i].ToString().Trim() + "'";
                         }
                     }
                 }
@@ -187,7 +187,7 @@ namespace EVEMarket
         private void BindSubGroups(string parentValue, TreeNode ParentNode)
         {
             // Depth-first: each group's subgroups are built and coloured before its own items,
-            // which BindCategories relies on when deciding whether to remove the group.
+            // which BindItems relies on when deciding whether to remove the group.
             DataRow[] childRows = this.marketgroups.Tables[0].Select("parentGroupID = " + parentValue);
             foreach (DataRow childrow in childRows)
             {
@@ -196,11 +196,11 @@ namespace EVEMarket
                 var tnode = ParentNode.Nodes.Add(childvalue, childname, 11, 11);
                 tnode.Tag = "SubGroup";
                 this.BindSubGroups(childvalue, tnode);
-                this.BindCategories(childvalue, tnode);
+                this.BindItems(childvalue, tnode);
             }
         }
 
-        private void BindCategories(string parentValue, TreeNode ParentNode)
+        private void BindItems(string parentValue, TreeNode ParentNode)
         {
             DataRow[] childRows = marketItems.Tables[0].Select("marketGroupID = " + parentValue);
             foreach (DataRow childrow in childRows)
