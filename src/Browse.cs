@@ -165,11 +165,11 @@ namespace EVEMarket
 
             this.mapRegionsTableAdapter.Fill(this.regions.MapRegions);
 
-            if (this.marketgroups != null && this.marketgroups.Tables.Count > 0 && this.marketgroups.Tables[0].Rows.Count > 0)
+            if (this.marketgroups != null && this.marketgroups.Tables.Count > 0 && this.marketgroups.invmarketgroups.Rows.Count > 0)
             {
                 // Rows with no parent are the top-level groups; each root gets its own image,
                 // index 0, 1, 2 and so on in row order, while deeper nodes all use index 11.
-                DataRow[] parentRows = this.marketgroups.Tables[0].Select("parentGroupID IS NULL");
+                DataRow[] parentRows = this.marketgroups.invmarketgroups.Select("parentGroupID IS NULL");
                 int i = 0;
                 foreach (DataRow row in parentRows)
                 {
@@ -188,7 +188,7 @@ namespace EVEMarket
         {
             // Depth-first: each group's subgroups are built and coloured before its own items,
             // which BindItems relies on when deciding whether to remove the group.
-            DataRow[] childRows = this.marketgroups.Tables[0].Select("parentGroupID = " + parentValue);
+            DataRow[] childRows = this.marketgroups.invmarketgroups.Select("parentGroupID = " + parentValue);
             foreach (DataRow childrow in childRows)
             {
                 string childname = childrow["marketGroupName"].ToString();
@@ -202,7 +202,7 @@ namespace EVEMarket
 
         private void BindItems(string parentValue, TreeNode ParentNode)
         {
-            DataRow[] childRows = marketItems.Tables[0].Select("marketGroupID = " + parentValue);
+            DataRow[] childRows = marketItems.itemsDataTable.Select("marketGroupID = " + parentValue);
             foreach (DataRow childrow in childRows)
             {
                 string childname = childrow["typeName"].ToString();
