@@ -165,7 +165,7 @@ namespace EVEMarket
 
             this.mapRegionsTableAdapter.Fill(this.regions.MapRegions);
 
-            if (this.marketgroups != null && this.marketgroups.Tables.Count > 0 && this.marketgroups.invmarketgroups.Rows.Count > 0)
+            if (this.marketgroups != null && this.marketgroups.invmarketgroups.Rows.Count > 0)
             {
                 // Rows with no parent are the top-level groups; each root gets its own image,
                 // index 0, 1, 2 and so on in row order, while deeper nodes all use index 11.

@@ -84,7 +84,6 @@ namespace EVEMarket.BL
                         logReader.Close();
                         File.Delete(logFile);
                     }
-                    logReader.Close();
                 }
                 currentMessageNumber++;
                 Thread.Sleep(50);
